@@ -1,0 +1,13 @@
+using System.Xml.Serialization;
+namespace RibbonAddIn.Configuration
+{
+    [XmlRoot]
+    public class RibbonConfiguration
+    {
+        [XmlElement]
+        public Group[] Group { get; set; }
+
+        [XmlElement]
+        public string[] Workflow { get; set; }
+    }
+}

@@ -1,0 +1,16 @@
+namespace RibbonAddIn
+{
+    using Microsoft.Office.Tools.Ribbon;
+    using System.Diagnostics;
+    
+    
+    [DebuggerNonUserCode]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("Microsoft.VisualStudio.Tools.Office.ProgrammingModel.dll", "12.0.0.0")]
+    internal sealed class ThisRibbonCollection : Microsoft.Office.Tools.Ribbon.RibbonCollectionBase
+    {
+        internal MainRibbon Ribbon1
+        {
+            get { return this.GetRibbon<MainRibbon>();  }
+        }
+    }
+}
