@@ -2,6 +2,26 @@ namespace RibbonAddIn
 {
     [System.Diagnostics.DebuggerNonUserCodeAttribute()]
     [System.CodeDom.Compiler.GeneratedCodeAttribute("Microsoft.VisualStudio.Tools.Office.ProgrammingModel.dll", "12.0.0.0")]
+    public sealed partial class ThisAddIn : Microsoft.Office.Tools.AddInBase
+    {
+        internal Microsoft.Office.Interop.Word.Application Application;
+        
+        public ThisAddIn(Microsoft.Office.Tools.Word.ApplicationFactory factory, System.IServiceProvider serviceProvider) : 
+                base(serviceProvider)
+        {
+            Globals.Factory = factory;
+        }
+        
+        protected override void Initialize()
+        {
+            base.Initialize();
+            this.Application = this.GetHostItem<Microsoft.Office.Interop.Word.Application>(typeof(Microsoft.Office.Interop.Word.Application), "Application");
+            Globals.ThisAddIn = this;
+        }
+    }
+    
+    [System.Diagnostics.DebuggerNonUserCodeAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("Microsoft.VisualStudio.Tools.Office.ProgrammingModel.dll", "12.0.0.0")]
     internal sealed partial class Globals
     {
         private Globals()
@@ -11,6 +31,8 @@ namespace RibbonAddIn
         static ThisAddIn _ThisAddIn;
         
         static Microsoft.Office.Tools.Word.ApplicationFactory _factory;
+        
+        static ThisRibbonCollection _ThisRibbonCollection;
         
         internal static ThisAddIn ThisAddIn
         {
@@ -60,6 +82,14 @@ namespace RibbonAddIn
                 }
                 return _ThisRibbonCollection;
             }
+        }
+    }
+    
+    internal sealed partial class ThisRibbonCollection
+    {
+        internal ThisRibbonCollection(Microsoft.Office.Tools.Ribbon.RibbonFactory factory) : 
+                base(factory)
+        {
         }
     }
 }
