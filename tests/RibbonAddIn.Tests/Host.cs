@@ -84,7 +84,8 @@ namespace RibbonAddIn.Tests
 
         /// <summary>
         /// Writes the content to a new file, clicks Browse, and in the file dialog types the file's
-        /// path and presses Enter as a person does. A dialog still open a moment later is closed.
+        /// path into the focused file name box and presses Enter (the dialog's accept button), as a
+        /// person does. A dialog still open a moment later is closed.
         /// </summary>
         internal static string Browse(string content)
         {
@@ -97,8 +98,13 @@ namespace RibbonAddIn.Tests
                 {
                     var dialog = System.Windows.Forms.Application.OpenForms.Cast<Form>().FirstOrDefault(x => x.Modal);
                     if (dialog == null) return;
-                    if (ticks++ == 0) SendKeys.Send(path + "{ENTER}");
-                    else dialog.Close();
+                    if (ticks++ > 0)
+                    {
+                        dialog.Close();
+                        return;
+                    }
+                    dialog.ActiveControl.Text = path;
+                    dialog.AcceptButton.PerformClick();
                 };
                 timer.Start();
                 Ribbon.SelectConfigurationFileButton.PerformClick();
