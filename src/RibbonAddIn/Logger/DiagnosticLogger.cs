@@ -1,10 +1,13 @@
 using System;
+using System.Diagnostics;
 
 namespace RibbonAddIn.Logger
 {
     internal class DiagnosticLogger : ILogger
     {
         private static readonly DiagnosticLogger addInLogger = new DiagnosticLogger();
+
+        internal static readonly TraceSource Source = new TraceSource("RibbonAddIn", SourceLevels.All);
 
         private static string msgInformationTitle = "Word Ribbon AddIn: Information: ";
         private static string msgErrorTitle = "Word Ribbon AddIn: Error: ";
@@ -24,14 +27,17 @@ namespace RibbonAddIn.Logger
 
         public  void LogTraceMessage(string msg)
         {
+            Source.TraceEvent(TraceEventType.Information, (int)EventIdentifier.Information, msgInformationTitle + msg);
         }
 
         public  void LogException(Exception e)
         {
+            Source.TraceEvent(TraceEventType.Error, (int)EventIdentifier.Error, msgExceptionTitle + e);
         }
 
         public void LogErrorMessage(string errMsg)
         {
+            Source.TraceEvent(TraceEventType.Error, (int)EventIdentifier.Error, msgErrorTitle + errMsg);
         }
     }
 }
