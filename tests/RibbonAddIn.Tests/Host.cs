@@ -48,11 +48,17 @@ namespace RibbonAddIn.Tests
             WordWindow window = null;
             var thread = new Thread(() =>
             {
-                control = new Control();
-                control.CreateControl();
-                window = WordHost.Program.Start();
-                window.Show();
-                ready.Set();
+                try
+                {
+                    control = new Control();
+                    control.CreateControl();
+                    window = WordHost.Program.Start();
+                    window.Show();
+                }
+                finally
+                {
+                    ready.Set();
+                }
                 System.Windows.Forms.Application.Run();
             }) { IsBackground = true };
             thread.SetApartmentState(ApartmentState.STA);
