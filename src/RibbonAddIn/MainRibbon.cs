@@ -111,7 +111,7 @@ namespace RibbonAddIn
 
             var currentWorkflow = GetCurrentWorkflow();
 
-            foreach (var group in ConfigurationFacade.GetConfiguration(itsFileContent).Group)
+            foreach (var group in ConfigurationFacade.GetConfiguration(itsFileContent).Group ?? new Group[0])
             {
                 if (!group.IsValidFor(currentWorkflow) || group.Entry == null) continue;
 

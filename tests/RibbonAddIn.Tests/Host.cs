@@ -25,6 +25,12 @@ namespace RibbonAddIn.Tests
   <Group Name=""Client"">
     <Entry Name=""Client Name"" Key=""CLIENT_NAME"" />
     <Entry Name=""Renewal Date"" Key=""RENEWAL_DATE"" Workflows=""Renewal"" />
+    <NestedGroup Name=""Contact"">
+      <Entry Name=""Phone"" Key=""CLIENT_PHONE"" />
+      <NestedGroup Name=""Address"" Workflows=""Renewal"">
+        <Entry Name=""Street"" Key=""CLIENT_STREET"" />
+      </NestedGroup>
+    </NestedGroup>
   </Group>
   <Group Name=""Quote"" Workflows=""Quote"">
     <Entry Name=""Quote Number"" Key=""QUOTE_NUMBER"" />

@@ -21,7 +21,8 @@ namespace RibbonAddIn.Tests
                     var tree = Tree();
 
                     Assert.Equal(new[] { "Client", "Quote", "Document Triggers" }, Names(tree.Nodes));
-                    Assert.Equal(new[] { "Client Name" }, Names(tree.Nodes[0].Nodes));
+                    Assert.Equal(new[] { "Client Name", "Contact" }, Names(tree.Nodes[0].Nodes));
+                    Assert.Equal(new[] { "Phone" }, Names(tree.Nodes[0].Nodes[1].Nodes));
 
                     var before = Host.Document.Count;
                     DoubleClick(tree, tree.Nodes[0]);
@@ -35,15 +36,42 @@ namespace RibbonAddIn.Tests
 
                     Assert.NotSame(tree, Tree());
                     Assert.Equal(new[] { "Client", "Document Triggers", "Repeater Triggers" }, Names(Tree().Nodes));
-                    Assert.Equal(new[] { "Client Name", "Renewal Date" }, Names(Tree().Nodes[0].Nodes));
+                    Assert.Equal(new[] { "Client Name", "Renewal Date", "Contact" }, Names(Tree().Nodes[0].Nodes));
+                    Assert.Equal(new[] { "Street" }, Names(Tree().Nodes[0].Nodes[2].Nodes[1].Nodes));
                     Assert.Empty(Tree().Nodes[1].Nodes);
                 }
                 finally
                 {
-                    foreach (var explorer in Application.OpenForms.OfType<WorkflowExplorer>().ToList())
-                        explorer.Close();
+                    CloseExplorers();
                 }
             });
+        }
+
+        [Fact]
+        public void AFileWithNoGroupsEmptiesTheLookupsAndOpensAnEmptyTree()
+        {
+            Host.Run(() =>
+            {
+                Host.Browse(Host.Workflows);
+                Host.Browse("<RibbonConfiguration><Workflow>Quote</Workflow></RibbonConfiguration>");
+                try
+                {
+                    Host.Ribbon.FieldLookup.PerformItemsLoading();
+                    Assert.Empty(Host.Ribbon.FieldLookup.Items);
+                    Host.Ribbon.FieldsButton.PerformClick();
+                    Assert.Empty(Tree().Nodes);
+                }
+                finally
+                {
+                    CloseExplorers();
+                }
+            });
+        }
+
+        private static void CloseExplorers()
+        {
+            foreach (var explorer in Application.OpenForms.OfType<WorkflowExplorer>().ToList())
+                explorer.Close();
         }
 
         private static TreeView Tree()

@@ -27,7 +27,7 @@ namespace RibbonAddIn
 
             var nodesToAdd = new List<TreeNode>();
 
-            foreach (var group in groups)
+            foreach (var group in groups ?? new Group[0])
                 if (group.IsValidFor(currentWorkflow))
                 {
                 var nodes = new List<TreeNode>();
@@ -37,10 +37,32 @@ namespace RibbonAddIn
                         if (entry.IsValidFor(currentWorkflow))
                             nodes.Add(new TreeNode(entry.Name) {Tag = entry});
 
+                nodes.AddRange(GetNestedGroupNodes(group, currentWorkflow));
+
                 nodesToAdd.Add(new TreeNode(@group.Name, nodes.ToArray()));
                 }
 
             FieldTreeView.Nodes.AddRange(nodesToAdd.ToArray());
+        }
+
+        private static IEnumerable<TreeNode> GetNestedGroupNodes(Group group, string currentWorkflow)
+        {
+            if (group.NestedGroup == null) yield break;
+
+            foreach (var nestedGroup in group.NestedGroup)
+                if (nestedGroup.IsValidFor(currentWorkflow))
+                {
+                var nodes = new List<TreeNode>();
+
+                if (nestedGroup.Entry != null)
+                    foreach (var entry in nestedGroup.Entry)
+                        if (entry.IsValidFor(currentWorkflow))
+                            nodes.Add(new TreeNode(entry.Name) {Tag = entry});
+
+                nodes.AddRange(GetNestedGroupNodes(nestedGroup, currentWorkflow));
+
+                yield return new TreeNode(nestedGroup.Name, nodes.ToArray());
+                }
         }
 
         private void FieldTreeView_NodeMouseDoubleClick(object sender, TreeNodeMouseClickEventArgs e)
