@@ -155,12 +155,4 @@ namespace RibbonAddIn
         
         #endregion
     }
-
-    partial class ThisRibbonCollection
-    {
-        internal MainRibbon MainRibbon
-        {
-            get { return this.GetRibbon<MainRibbon>(); }
-        }
-    }
 }

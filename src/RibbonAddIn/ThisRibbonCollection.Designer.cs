@@ -8,7 +8,7 @@ namespace RibbonAddIn
     [System.CodeDom.Compiler.GeneratedCodeAttribute("Microsoft.VisualStudio.Tools.Office.ProgrammingModel.dll", "12.0.0.0")]
     internal sealed partial class ThisRibbonCollection : Microsoft.Office.Tools.Ribbon.RibbonCollectionBase
     {
-        internal MainRibbon Ribbon1
+        internal MainRibbon MainRibbon
         {
             get { return this.GetRibbon<MainRibbon>();  }
         }
