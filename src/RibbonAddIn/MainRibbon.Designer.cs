@@ -115,7 +115,7 @@ namespace RibbonAddIn
             // 
             this.FieldLookup.Label = "Field";
             this.FieldLookup.Name = "FieldLookup";
-            this.FieldLookup.TextChanged += new Microsoft.Office.Tools.Ribbon.RibbonControlEventHandler(this.FieldsLookup_TextChanged);
+            this.FieldLookup.TextChanged += new Microsoft.Office.Tools.Ribbon.RibbonControlEventHandler(this.FieldLookup_TextChanged);
             // 
             // FieldsSearch
             // 

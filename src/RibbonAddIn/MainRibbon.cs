@@ -31,7 +31,7 @@ namespace RibbonAddIn
             get { return DiagnosticLogger.Instance; }
         }
 
-        #endregion;
+        #endregion
 
 
         #region Events
@@ -201,7 +201,7 @@ namespace RibbonAddIn
                 if (!string.IsNullOrEmpty(selectedText))
                 {
                     allItems = entryList.Where(x => x.Name.ToLower().Contains(selectedText))
-                            .Select(x => x).OrderBy(x => x.Name);
+                            .OrderBy(x => x.Name);
                 }
 
                 foreach (var value in allItems)
@@ -221,7 +221,7 @@ namespace RibbonAddIn
             }
         }
 
-        private void FieldsLookup_TextChanged(object sender, RibbonControlEventArgs e)
+        private void FieldLookup_TextChanged(object sender, RibbonControlEventArgs e)
         {
             Lookup_TextChanged(sender);
         }
@@ -245,11 +245,11 @@ namespace RibbonAddIn
             }
             else
             {
-                RibbonHelper.AddMailMergeField("OW_TRIGGER_START", WdColorIndex.wdRed);
+                RibbonHelper.AddMailMergeField(RibbonHelper.OW_TRIGGER_START, WdColorIndex.wdRed);
 
                 RibbonHelper.AddMailMergeIfField(item.Key);
 
-                RibbonHelper.AddMailMergeField("OW_TRIGGER_END", WdColorIndex.wdRed);
+                RibbonHelper.AddMailMergeField(RibbonHelper.OW_TRIGGER_END, WdColorIndex.wdRed);
             }
         }
 
@@ -268,7 +268,7 @@ namespace RibbonAddIn
                 {
                     workflowExplorer = new WorkflowExplorer();
                     workflowExplorer.LoadFieldTree(currentWorkflow);
-                    workflowExplorer.FormClosed += (e, s) => workflowExplorer = null;
+                    workflowExplorer.FormClosed += (sender, e) => workflowExplorer = null;
 
                     workflowExplorer.Show();
                 }
