@@ -36,10 +36,7 @@ namespace RibbonAddIn.Configuration
 
             Logger.LogTraceMessage("The file content successfully loaded.");
 
-            var resourceValue = fileContent;
-
-
-            using (var stringReader = new StringReader(resourceValue))
+            using (var stringReader = new StringReader(fileContent))
             {
                 Logger.LogTraceMessage("Going to deserialize the file content of configuration file.");
                 var serializer = new XmlSerializer(typeof(RibbonConfiguration));
@@ -53,9 +50,9 @@ namespace RibbonAddIn.Configuration
 
         internal static bool WorkflowListAppliesTo(string workflows, string aWorkflow)
         {
-            var arr = (workflows ?? "")
+            var workflowNames = (workflows ?? "")
                 .Split(new[] {','}, StringSplitOptions.RemoveEmptyEntries);
-            return (arr.Length == 0) || (arr.Contains(aWorkflow));
+            return (workflowNames.Length == 0) || (workflowNames.Contains(aWorkflow));
         }
 
 
