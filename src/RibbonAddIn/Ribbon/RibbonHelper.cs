@@ -29,10 +29,10 @@ namespace RibbonAddIn
             var mailmergeFields = selection.Document.MailMerge.Fields;
             object trueAutoText = System.Type.Missing;
             object falseAutoText = System.Type.Missing;
-            object invalid = "Invalid";
-            object auto = string.Empty;
-            object text = "Please Insert Your Content Here";
-            mailmergeFields.AddIf(selection.Range, fieldName, WdMailMergeComparison.wdMergeIfEqual, ref invalid, ref trueAutoText, ref auto, ref falseAutoText, ref text);
+            object compareTo = "Invalid";
+            object trueText = string.Empty;
+            object falseText = "Please Insert Your Content Here";
+            mailmergeFields.AddIf(selection.Range, fieldName, WdMailMergeComparison.wdMergeIfEqual, ref compareTo, ref trueAutoText, ref trueText, ref falseAutoText, ref falseText);
         }
     }
 }
