@@ -39,7 +39,7 @@ namespace RibbonAddIn
 
                 nodes.AddRange(GetNestedGroupNodes(group, currentWorkflow));
 
-                nodesToAdd.Add(new TreeNode(@group.Name, nodes.ToArray()));
+                nodesToAdd.Add(new TreeNode(group.Name, nodes.ToArray()));
                 }
 
             FieldTreeView.Nodes.AddRange(nodesToAdd.ToArray());
