@@ -25,6 +25,11 @@ namespace RibbonAddIn
 
             var groups = ConfigurationFacade.GetConfiguration(fileContent).Group;
 
+            FieldTreeView.Nodes.AddRange(GetGroupNodes(groups, currentWorkflow).ToArray());
+        }
+
+        private static List<TreeNode> GetGroupNodes(Group[] groups, string currentWorkflow)
+        {
             var nodesToAdd = new List<TreeNode>();
 
             foreach (var group in groups ?? new Group[0])
@@ -37,32 +42,12 @@ namespace RibbonAddIn
                         if (entry.IsValidFor(currentWorkflow))
                             nodes.Add(new TreeNode(entry.Name) {Tag = entry});
 
-                nodes.AddRange(GetNestedGroupNodes(group, currentWorkflow));
+                nodes.AddRange(GetGroupNodes(group.NestedGroup, currentWorkflow));
 
                 nodesToAdd.Add(new TreeNode(group.Name, nodes.ToArray()));
                 }
 
-            FieldTreeView.Nodes.AddRange(nodesToAdd.ToArray());
-        }
-
-        private static IEnumerable<TreeNode> GetNestedGroupNodes(Group group, string currentWorkflow)
-        {
-            if (group.NestedGroup == null) yield break;
-
-            foreach (var nestedGroup in group.NestedGroup)
-                if (nestedGroup.IsValidFor(currentWorkflow))
-                {
-                var nodes = new List<TreeNode>();
-
-                if (nestedGroup.Entry != null)
-                    foreach (var entry in nestedGroup.Entry)
-                        if (entry.IsValidFor(currentWorkflow))
-                            nodes.Add(new TreeNode(entry.Name) {Tag = entry});
-
-                nodes.AddRange(GetNestedGroupNodes(nestedGroup, currentWorkflow));
-
-                yield return new TreeNode(nestedGroup.Name, nodes.ToArray());
-                }
+            return nodesToAdd;
         }
 
         private void FieldTreeView_NodeMouseDoubleClick(object sender, TreeNodeMouseClickEventArgs e)
